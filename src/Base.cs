@@ -4,7 +4,6 @@ namespace Autodesk.AEC.Interop.Base
 {
     using System.Reflection;
     using System.Runtime.InteropServices;
-    using Autodesk.AutoCAD.Interop;
     using Autodesk.AutoCAD.Interop.Common;
     using System;
     
