@@ -234,8 +234,12 @@ namespace DraftingApplication
 
         private IAcadObjectEvents_Event Provider()
         {
-            Type type = typeof(IAcadObjectEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
-            return this.provider ??= (IAcadObjectEvents_Event) Activator.CreateInstance(type, this);
+            if (this.provider == null)
+            {
+                Type type = typeof(IAcadObjectEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
+                this.provider = (IAcadObjectEvents_Event) Activator.CreateInstance(type, this);
+            }
+            return this.provider;
         }
 
         public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
