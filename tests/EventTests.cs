@@ -10,6 +10,7 @@ using Xunit;
 public class EventTests
 {
     private readonly IAecDisplaySets source = StandIn.Create<IAecDisplaySets>();
+    private IAcadObjectEvents_Event Events => (IAcadObjectEvents_Event) this.source;
     private readonly List<string> heard = new List<string>();
 
     private void First(AcadObject changed)
@@ -33,41 +34,37 @@ public class EventTests
     [Fact]
     public void RemovingOneOfTwoHandlersLeavesTheOtherDelivering()
     {
-        IAcadObjectEvents_Event events = (IAcadObjectEvents_Event) this.source;
-        events.Modified += this.First;
-        events.Modified += this.Second;
+        this.Events.Modified += this.First;
+        this.Events.Modified += this.Second;
         Assert.Equal(new[] { "first", "second" }, this.HeardAfterAChange());
-        events.Modified -= this.First;
+        this.Events.Modified -= this.First;
         Assert.Equal(new[] { "second" }, this.HeardAfterAChange());
     }
 
     [Fact]
     public void AHandlerAddedTwiceRunsTwiceAndNeedsTwoRemoves()
     {
-        IAcadObjectEvents_Event events = (IAcadObjectEvents_Event) this.source;
-        events.Modified += this.First;
-        events.Modified += this.First;
+        this.Events.Modified += this.First;
+        this.Events.Modified += this.First;
         Assert.Equal(new[] { "first", "first" }, this.HeardAfterAChange());
-        events.Modified -= this.First;
+        this.Events.Modified -= this.First;
         Assert.Equal(new[] { "first" }, this.HeardAfterAChange());
     }
 
     [Fact]
     public void RemovingAHandlerNeverAddedDoesNothing()
     {
-        IAcadObjectEvents_Event events = (IAcadObjectEvents_Event) this.source;
-        events.Modified -= this.Second;
-        events.Modified += this.First;
-        events.Modified -= this.Second;
+        this.Events.Modified -= this.Second;
+        this.Events.Modified += this.First;
+        this.Events.Modified -= this.Second;
         Assert.Equal(new[] { "first" }, this.HeardAfterAChange());
     }
 
     [Fact]
     public void TheLastRemovalUnadvisesItsSinkBeforeTheReleaseIsRefused()
     {
-        IAcadObjectEvents_Event events = (IAcadObjectEvents_Event) this.source;
-        events.Modified += this.First;
-        Assert.Throws<PlatformNotSupportedException>(() => events.Modified -= this.First);
+        this.Events.Modified += this.First;
+        Assert.Throws<PlatformNotSupportedException>(() => this.Events.Modified -= this.First);
         Assert.Empty(this.HeardAfterAChange());
     }
 
