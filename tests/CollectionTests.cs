@@ -242,5 +242,10 @@ public class CollectionTests
         Assert.Equal(0, styles.OwnerID);
         erased.Erase();
         Assert.Equal(0, holder.Count);
+
+        IAecRings rings = StandIn.Create<IAecRings>();
+        IAecDictionary removed = StandIn.Create<IAecDictionary>(rings);
+        rings.Remove(0);
+        Assert.Equal(0, removed.OwnerID);
     }
 }

@@ -120,6 +120,10 @@ namespace DraftingApplication
                     {
                         throw Refused("No entry " + args[0]);
                     }
+                    if (this.entries[found].Value is StandIn removed && removed.holder == this)
+                    {
+                        removed.holder = null;
+                    }
                     this.entries.RemoveAt(found);
                     break;
                 case "Rename":
