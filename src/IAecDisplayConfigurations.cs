@@ -144,22 +144,22 @@ namespace Autodesk.AEC.Interop.Base
         [DispId(0)]
         [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        new Autodesk.AEC.Interop.Base.AecDisplayConfiguration Item([In(), MarshalAs(UnmanagedType.Struct)] object Index);
+        Autodesk.AEC.Interop.Base.AecDisplayConfiguration Item([In(), MarshalAs(UnmanagedType.Struct)] object Index);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(82176)]
         [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        new Autodesk.AEC.Interop.Base.AecDisplayConfiguration Add([In(), MarshalAs(UnmanagedType.BStr)] string Name);
+        Autodesk.AEC.Interop.Base.AecDisplayConfiguration Add([In(), MarshalAs(UnmanagedType.BStr)] string Name);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(82177)]
         [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
-        new void Import([In(), MarshalAs(UnmanagedType.BStr)] string Filename, [In(), MarshalAs(UnmanagedType.BStr)] string DisplayConfigurationName);
+        void Import([In(), MarshalAs(UnmanagedType.BStr)] string Filename, [In(), MarshalAs(UnmanagedType.BStr)] string DisplayConfigurationName);
 
         [IndexerName("ActiveConfiguration")]
         [DispId(82178)]
-        new Autodesk.AEC.Interop.Base.AecDisplayConfiguration this[[In(), MarshalAs(UnmanagedType.Interface)] Autodesk.AutoCAD.Interop.Common.AcadObject ViewPort]
+        Autodesk.AEC.Interop.Base.AecDisplayConfiguration this[[In(), MarshalAs(UnmanagedType.Interface)] Autodesk.AutoCAD.Interop.Common.AcadObject ViewPort]
         {
             [return: MarshalAs(UnmanagedType.Interface)]
             [MethodImpl(MethodImplOptions.InternalCall)]

@@ -144,13 +144,13 @@ namespace Autodesk.AEC.Interop.Base
         [DispId(0)]
         [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        new Autodesk.AEC.Interop.Base.AecDisplaySet Item([In(), MarshalAs(UnmanagedType.Struct)] object Index);
+        Autodesk.AEC.Interop.Base.AecDisplaySet Item([In(), MarshalAs(UnmanagedType.Struct)] object Index);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(82688)]
         [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        new Autodesk.AEC.Interop.Base.AecDisplaySet Add([In(), MarshalAs(UnmanagedType.BStr)] string Name);
+        Autodesk.AEC.Interop.Base.AecDisplaySet Add([In(), MarshalAs(UnmanagedType.BStr)] string Name);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(82689)]
@@ -159,7 +159,7 @@ namespace Autodesk.AEC.Interop.Base
 
         [IndexerName("ActiveSet")]
         [DispId(82690)]
-        new Autodesk.AEC.Interop.Base.AecDisplaySet this[[In(), MarshalAs(UnmanagedType.Interface)] Autodesk.AutoCAD.Interop.Common.AcadObject ViewPort]
+        Autodesk.AEC.Interop.Base.AecDisplaySet this[[In(), MarshalAs(UnmanagedType.Interface)] Autodesk.AutoCAD.Interop.Common.AcadObject ViewPort]
         {
             [return: MarshalAs(UnmanagedType.Interface)]
             [MethodImpl(MethodImplOptions.InternalCall)]
