@@ -53,11 +53,11 @@ namespace Autodesk.AEC.Interop.Base
         /// arrives before the delegate is set, for example between Advise and the assignment in
         /// add_Modified.
         /// </summary>
-        public void Modified(AcadObject A_1)
+        public void Modified(AcadObject pObject)
         {
             if (this.m_ModifiedDelegate != null)
             {
-                this.m_ModifiedDelegate(A_1);
+                this.m_ModifiedDelegate(pObject);
             }
         }
     }
@@ -597,41 +597,41 @@ namespace Autodesk.AEC.Interop.Base
         /// IConnectionPointContainer; the false argument means the reference does not track
         /// resurrection.
         /// </summary>
-        public IAcadObjectEvents_EventProvider(object A_1)
+        public IAcadObjectEvents_EventProvider(object source)
         {
-            this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) A_1, false);
+            this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) source, false);
         }
 
         /// <summary>
         /// Every call adds a separate helper and advise, even for a delegate that is already
         /// subscribed, so the same handler added twice runs twice per notification.
         /// </summary>
-        public void add_Modified(IAcadObjectEvents_ModifiedEventHandler A_1)
+        public void add_Modified(IAcadObjectEvents_ModifiedEventHandler handler)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                // The ref flag records whether the lock was actually taken, so the finally block
+                // lockTaken records whether the lock was actually taken, so the finally block
                 // releases it only in that case.
-                Monitor.Enter(this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     // Connects lazily on the first subscription, or again after the last one was
                     // removed.
                     this.Init();
                 }
-                IAcadObjectEvents_SinkHelper o = new IAcadObjectEvents_SinkHelper();
+                IAcadObjectEvents_SinkHelper helper = new IAcadObjectEvents_SinkHelper();
                 int pdwCookie = 0;
                 // Advise registers the helper with the COM source and returns the cookie that
                 // Unadvise needs later; if Advise throws, the helper is never added to the list.
-                this.m_ConnectionPoint.Advise(o, out pdwCookie);
-                o.m_dwCookie = pdwCookie;
-                o.m_ModifiedDelegate = A_1;
-                this.m_aEventSinkHelpers.Add(o);
+                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                helper.m_dwCookie = pdwCookie;
+                helper.m_ModifiedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -670,12 +670,12 @@ namespace Autodesk.AEC.Interop.Base
         /// Does nothing when there was never a subscription or none matches; it removes at most one
         /// helper per call.
         /// </summary>
-        public void remove_Modified(IAcadObjectEvents_ModifiedEventHandler A_1)
+        public void remove_Modified(IAcadObjectEvents_ModifiedEventHandler handler)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter(this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers != null)
                 {
                     // Count is read before any removal, so a value of 1 below means the list held
@@ -689,7 +689,7 @@ namespace Autodesk.AEC.Interop.Base
                             IAcadObjectEvents_SinkHelper helper = (IAcadObjectEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             // Delegate equality compares target and method, so an equivalent
                             // delegate built separately still matches the stored one.
-                            if ((helper.m_ModifiedDelegate != null) && helper.m_ModifiedDelegate.Equals(A_1))
+                            if ((helper.m_ModifiedDelegate != null) && helper.m_ModifiedDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 // Unadvise uses the cookie saved in add_Modified, so the COM
@@ -716,7 +716,7 @@ namespace Autodesk.AEC.Interop.Base
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }

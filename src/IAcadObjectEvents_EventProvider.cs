@@ -33,10 +33,10 @@ namespace Autodesk.AEC.Interop.Base
         /// </summary>
         private void Finalize()
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                Monitor.Enter(this, ref flag);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint != null)
                 {
                     // Each helper is unadvised by the cookie that add_Modified saved for it.
@@ -56,7 +56,7 @@ namespace Autodesk.AEC.Interop.Base
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
