@@ -653,12 +653,8 @@ namespace Autodesk.AEC.Interop.Base
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            // Builds the interface id that is passed to FindConnectionPoint to pick the event
-            // interface.
-            Guid guid = new Guid(new byte[] { 
-                0x5d, 0x68, 0x71, 0xb6, 0x31, 14, 0x4b, 0x48, 0x91, 230,
-                30, 0x57, 60, 0x49, 0xbd, 150
-             });
+            // The event interface's id, passed to FindConnectionPoint to pick its connection point.
+            Guid guid = typeof(IAcadObjectEvents).GUID;
             ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out ppCP);
             this.m_ConnectionPoint = ppCP;
             // A fresh list is created here, so the helpers from an earlier connection are never
