@@ -25,8 +25,8 @@ namespace Autodesk.AutoCAD.Interop.Common
     }
 
     /// <summary>
-    /// The event interface that the connection point calls; its Guid is the id that the event
-    /// provider's Init builds.
+    /// The event interface that the connection point calls; the event provider's Init passes its
+    /// Guid to FindConnectionPoint.
     /// </summary>
     [ComImport, Guid("B671685D-0E31-484B-91E6-1E573C49BD96")]
     public interface IAcadObjectEvents
